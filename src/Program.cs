@@ -29,11 +29,11 @@ namespace UninstallLink
 
                     // Get default documents directory
                     string myDocumentsUrl = Folder.GetMyDocumentUrl();
-                    string myDocumentsProductUrl = Folder.AllUserAppdata;
+                    string allUserAppdataUrl = Folder.AllUserAppdata;
 
                     // The shortcut is looked up under the all-users application data folder, not
                     // the documents folder fetched above.
-                    string userdataPath = myDocumentsProductUrl + "\\" + company + "\\" + productName + "\\" + "UserData" + "\\" +"Uninstall Photo Software.lnk";
+                    string userdataPath = allUserAppdataUrl + "\\" + company + "\\" + productName + "\\" + "UserData" + "\\" +"Uninstall Photo Software.lnk";
                     Process.Start(userdataPath);
                 }
 
