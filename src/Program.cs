@@ -27,12 +27,10 @@ namespace UninstallLink
                     const string company = "ZenneVio";
                     const string productName = "Photo Software";
 
-                    // Get default documents directory
-                    string myDocumentsUrl = Folder.GetMyDocumentUrl();
                     string allUserAppdataUrl = Folder.AllUserAppdata;
 
                     // The shortcut is looked up under the all-users application data folder, not
-                    // the documents folder fetched above.
+                    // the user's documents folder.
                     string userdataPath = allUserAppdataUrl + "\\" + company + "\\" + productName + "\\" + "UserData" + "\\" +"Uninstall Photo Software.lnk";
                     Process.Start(userdataPath);
                 }

@@ -26,8 +26,6 @@ namespace ZenneVio.RenmeVex.Utils
     public static class Folder
     {
         public static string AllUserAppdata = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-
-        public static string GetMyDocumentUrl() => Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
     }
 
     public static class Common
